@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -134,9 +135,10 @@ namespace 照射控制系统
             else
             {
                 // Strips everything but digits and dots, so " 12.5s" becomes "12.5" and "-5"
-                // becomes "5"; a field left empty fails parsing.
-                temp_Data_lines[0] = Regex.Replace(temp_Data_lines[0], "[^.\\d]*", "");
-                temp_Data_lines[1] = Regex.Replace(temp_Data_lines[1], "[^.\\d]*", "");
+                // becomes "5"; a field left empty fails parsing. The file's decimal dot is then
+                // given the culture's separator, which Check_text2double parses with.
+                temp_Data_lines[0] = Regex.Replace(temp_Data_lines[0], "[^.\\d]*", "").Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
+                temp_Data_lines[1] = Regex.Replace(temp_Data_lines[1], "[^.\\d]*", "").Replace(".", NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
                 // && stops at the first failing field, so only one message appears.
                 Status_Check = (Check_text2double(temp_Data_lines[0], out Area_Low_Value, 0, 60, sErrTips)
                     && Check_text2double(temp_Data_lines[1], out Area_High_Value, 0, 75, sErrTips));
@@ -237,10 +239,10 @@ namespace 照射控制系统
         /// </summary>
         public void Delay_ss(double DelayTime)
         {
-            double ssStart = Convert.ToDouble(System.DateTime.Now.ToString("ss.fff"));
+            double ssStart = Convert.ToDouble(System.DateTime.Now.ToString("ss.fff"), CultureInfo.InvariantCulture);
             for (UInt16 i = 0; i < 65000; i++)
             {
-                if (Convert.ToDouble(System.DateTime.Now.ToString("ss.fff")) - ssStart > DelayTime) i = 65500;
+                if (Convert.ToDouble(System.DateTime.Now.ToString("ss.fff"), CultureInfo.InvariantCulture) - ssStart > DelayTime) i = 65500;
             }
         }
         #endregion
