@@ -78,7 +78,7 @@ namespace 控制软件
             }
         }
 
-        public bool GreateRandom(ushort length, int num1, int num2)
+        public bool CreateRandom(ushort length, int num1, int num2)
         {
             // Swapping the bounds lets callers pass them in either order, since Random.Next throws
             // when the lower bound is greater.

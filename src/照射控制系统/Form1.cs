@@ -115,7 +115,7 @@ namespace 照射控制系统
                 && user_Lib.Check_text2int(textBox_Bound1.Text, out int bound1, 0, 65535, " bound 1")
                 && user_Lib.Check_text2int(textBox_Bound2.Text, out int bound2, 0, 65535, " bound 2"))
             {
-                if (textSave.GreateRandom((ushort)count, bound1, bound2))
+                if (textSave.CreateRandom((ushort)count, bound1, bound2))
                 {
                     ShowInfo(count + " random numbers between " + bound1 + " and " + bound2 + " written to TxTData.txt");
                 }

@@ -45,11 +45,11 @@ namespace 照射控制系统
         /// </summary>
         static byte Uart_PN = 0;
         /// <summary>
-        /// These three values are escaped with Clarity_Symbol wherever they occur inside a frame.
+        /// These three values are escaped with Escape_Symbol wherever they occur inside a frame.
         /// </summary>
         public byte Start_Symbol = 0xEA;
         public byte End_Symbol = 0xED;
-        public byte Clarity_Symbol = 0xEB;
+        public byte Escape_Symbol = 0xEB;
 
 
         public void SerialPortDetection()   //显示端口号
@@ -139,21 +139,21 @@ namespace 照射控制系统
             if (Uart_PN == 0xff) Uart_PN = 0;
             else Uart_PN += 1;
             Tep_Data.Add(Start_Symbol);                    //起始符
-            if (Uart_PN == Start_Symbol || Uart_PN == End_Symbol || Uart_PN == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //通话符
+            if (Uart_PN == Start_Symbol || Uart_PN == End_Symbol || Uart_PN == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //通话符
             Tep_Data.Add(Uart_PN);                         //包序号
 
-            if (ID == Start_Symbol || ID == End_Symbol || ID == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //通话符
+            if (ID == Start_Symbol || ID == End_Symbol || ID == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //通话符
             Tep_Data.Add(ID);                              //控制ID
 
             byte Cs_data = (byte)(Uart_PN + ID);           //CS 校验从包序号开始
         
             for (int i = 0; i < Data.Count; i++)
             {
-                if (Data[i] == Start_Symbol || Data[i] == End_Symbol || Data[i] == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //通话符
+                if (Data[i] == Start_Symbol || Data[i] == End_Symbol || Data[i] == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //通话符
                 Tep_Data.Add(Data[i]);
                 Cs_data += Data[i];
             }
-            if (Cs_data == Start_Symbol || Cs_data == End_Symbol || Cs_data == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //通话符
+            if (Cs_data == Start_Symbol || Cs_data == End_Symbol || Cs_data == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //通话符
             Tep_Data.Add(Cs_data);
 
             
@@ -169,17 +169,17 @@ namespace 照射控制系统
         {
             List<byte> Tep_Data = new List<byte>();
             Tep_Data.Add(Start_Symbol);           //起始符
-            if (ID == Start_Symbol || ID == End_Symbol || ID == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //转义符
+            if (ID == Start_Symbol || ID == End_Symbol || ID == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //转义符
             Tep_Data.Add(ID);
             byte Cs_data = ID;
             for (int i = 0; i < Data.Count; i++)
             {
-                if (Data[i] == Start_Symbol || Data[i] == End_Symbol || Data[i] == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //转义符
+                if (Data[i] == Start_Symbol || Data[i] == End_Symbol || Data[i] == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //转义符
                 Tep_Data.Add(Data[i]);
                 Cs_data += Data[i];
             }
 
-            if (Cs_data == Start_Symbol || Cs_data == End_Symbol || Cs_data == Clarity_Symbol) Tep_Data.Add(Clarity_Symbol);  //转义符
+            if (Cs_data == Start_Symbol || Cs_data == End_Symbol || Cs_data == Escape_Symbol) Tep_Data.Add(Escape_Symbol);  //转义符
             Tep_Data.Add(Cs_data);        //校验和
             Tep_Data.Add(End_Symbol);     //包尾
 
