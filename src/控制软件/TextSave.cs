@@ -102,8 +102,7 @@ namespace 控制软件
                 }
 
                 int number;
-                StreamWriter sw = null;
-                sw = new StreamWriter(textPath, true, System.Text.Encoding.Default);
+                StreamWriter sw = new StreamWriter(textPath, true, System.Text.Encoding.Default);
                 Random ro = new Random();
                 for (int i = 1; i <= length; i++)
                 {
@@ -124,7 +123,6 @@ namespace 控制软件
 
                 }
                 sw.Close();
-                sw = null;
                 return true;
             }
             catch

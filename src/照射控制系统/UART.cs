@@ -77,7 +77,7 @@ namespace 照射控制系统
                 serialPort.PortName = SP_PortNameArray[0];   //设置端口
                 serialPort.BaudRate = 115200;                //设置波特率
                 serialPort.DataBits = 8;                     //设置数据位
-                serialPort.StopBits = StopBits.One; ;        //设置停止位
+                serialPort.StopBits = StopBits.One;          //设置停止位
                 serialPort.Parity = Parity.None;             //设置校验位
             }
             catch (Exception)
@@ -95,7 +95,7 @@ namespace 照射控制系统
                 comboBox_Port.Items.Add(SP_PortNameArray[i]);
             }
             // With no ports, PortName keeps its earlier value.
-            comboBox_Port.Text = Convert.ToString(serialPort.PortName);  //当前显示的COM口
+            comboBox_Port.Text = serialPort.PortName;  //当前显示的COM口
         }  
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace 照射控制系统
         {
             try
             {
-                serialPort.Write(Data.ToArray(), 0, Data.ToArray().Length);   //无crc的数据
+                serialPort.Write(Data.ToArray(), 0, Data.Count);   //无crc的数据
             }
             catch
             {
@@ -190,7 +190,7 @@ namespace 照射控制系统
         {
             TypeConversion_union TypeConversion_Data = new TypeConversion_union();
             TypeConversion_Data.byte_Array = new byte[8];
-            List<byte> Tep_Data = new List<byte>(new byte[] { (byte)0xEE, (byte)0xEE, ID });
+            List<byte> Tep_Data = new List<byte>(new byte[] { 0xEE, 0xEE, ID });
             TypeConversion_Data.Uint16_Array[0] = Data_1;
             TypeConversion_Data.Uint16_Array[1] = Data_2;
 
@@ -208,7 +208,7 @@ namespace 照射控制系统
         /// </summary>
         public List<byte> SendData_RS485_Package(byte ID, byte Data1,byte Data2)
         {
-            List<byte> Tep_Data = new List<byte>(new byte[] { (byte)0xAA, ID, Data1, Data2});
+            List<byte> Tep_Data = new List<byte>(new byte[] { 0xAA, ID, Data1, Data2});
             byte Cs_data = (byte)(0xAA + ID + Data1 + Data2);
             Tep_Data.Add(Cs_data);        //校验和
             return Tep_Data;
